@@ -1,0 +1,82 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the Rotate transform 90 degrees about Y over rotateTime seconds each time a button is
+/// pressed.
+/// </summary>
+public class Cameraidou : MonoBehaviour {
+
+    [SerializeField]
+    private float rotateTime;
+
+    public Transform Rotate;
+
+    bool FlagOnRight = false;
+    bool FlagOnLeft = false;
+
+    float timer = 0f;
+    float rightorleft = 0f;
+
+	int count = 0;
+
+	void Update () {
+	    // Neither flag is ever cleared, so once both buttons have been used neither branch runs
+	    // again.
+	    if(FlagOnRight && !FlagOnLeft)
+        {
+            rotate();
+        }
+
+        if(FlagOnLeft && !FlagOnRight)
+        {
+            rotate();
+        }
+	}
+
+    void rotate()
+    {
+        timer += Time.deltaTime;
+        if (timer <= rotateTime)
+        {
+            Vector3 angle = Rotate.transform.rotation.eulerAngles;
+            // Spreads 90 degrees across rotateTime. With rotateTime 0.5 and deltaTime 0.02, that
+            // is 3.6 degrees per frame.
+            angle += Vector3.up * rightorleft * 90 * Time.deltaTime / rotateTime;
+
+            if (angle.y >= 360)
+            {
+                angle.y = 0;
+            }
+
+            Rotate.transform.rotation = Quaternion.Euler(angle);
+        }
+
+        // Only resetting count re-enables the buttons. The timer keeps running, and the next press
+        // sets it back to 0.
+        if (timer >= rotateTime)
+        {
+			count = 0;
+        }
+    }
+
+    public void OnStartButtonClickedRight()
+    {
+		// count blocks a new press until the current quarter turn has finished.
+		if (count == 0) {
+			FlagOnRight = true;
+			timer = 0;
+			rightorleft = -1;
+			count = 1;
+		}
+    }
+
+    public void OnButtonClickedLeft()
+    {
+		if (count == 0) {
+			FlagOnLeft = true;
+			timer = 0;
+			rightorleft = 1;
+			count = 1;
+		}
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class FallFloor : MonoBehaviour {
+
+	public float delay;
+	public float risettime;
+
+	private Vector3 pos;
+
+	/// <summary>
+	/// Each contact from the square schedules another Fall call, so repeated touches stack Invoke
+	/// calls.
+	/// </summary>
+	void OnCollisionEnter(Collision collision){
+		if (collision.gameObject.CompareTag ("square")) {
+			Invoke ("Fall", delay);
+		}
+	}
+
+	void Fall(){
+		GetComponent<Rigidbody> ().isKinematic = false;
+		Invoke ("posriset", risettime);
+	}
+	void posriset(){
+		gameObject.transform.position = pos;
+		gameObject.transform.rotation = Quaternion.identity;
+		// Kinematic again, so the floor stays at its start position until it is touched next.
+		GetComponent<Rigidbody> ().isKinematic = true;
+	}
+	void Start () {
+		pos = GetComponent<Transform> ().position;
+	}
+}
