@@ -20,8 +20,6 @@ public class Cameraidou : MonoBehaviour {
 	int count = 0;
 
 	void Update () {
-	    // Neither flag is ever cleared, so once both buttons have been used neither branch runs
-	    // again.
 	    if(FlagOnRight && !FlagOnLeft)
         {
             rotate();
@@ -51,11 +49,13 @@ public class Cameraidou : MonoBehaviour {
             Rotate.transform.rotation = Quaternion.Euler(angle);
         }
 
-        // Only resetting count re-enables the buttons. The timer keeps running, and the next press
-        // sets it back to 0.
+        // The turn is over: the flags are cleared so either button can start the next one. The
+        // timer keeps running, and the next press sets it back to 0.
         if (timer >= rotateTime)
         {
 			count = 0;
+			FlagOnRight = false;
+			FlagOnLeft = false;
         }
     }
 
