@@ -1,11 +1,11 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Makes objects as a scene holds them and runs the engine stand-in's frames.</summary>
+/// <summary>Runs the engine stand-in's world for the tests; the scenes come from the start.</summary>
 static class World
 {
     /// <summary>An empty world: no objects, saves, scenes or TotalData instance.</summary>
@@ -15,55 +15,29 @@ static class World
         typeof(TestStatic).GetProperty("Instance").SetValue(null, null);
     }
 
-    public static T Make<T>(string name = "object", string tag = "Untagged", Vector3 position = default) where T : Component, new()
+    public static TestStatic Data => GameObject.Find("TotalData").GetComponent<TestStatic>();
+
+    /// <summary>Saves the first n items of the save data, world by world.</summary>
+    public static void SaveItems(int n)
     {
-        var o = new GameObject(name) { tag = tag };
-        o.transform.position = position;
-        return o.AddComponent<T>();
+        for (int k = 0; k < n; k++) Data.save(k / 15, k / 3 % 5, k % 3, 1);
     }
 
-    public static GameObject Object(string name = "object", bool active = true)
-    {
-        var o = new GameObject(name);
-        o.SetActive(active);
-        return o;
-    }
-
-    /// <summary>A body with a box collider, as a scene's physics object.</summary>
-    public static GameObject Body(string tag, Vector3 position, bool trigger = false, bool body = true)
-    {
-        var o = new GameObject(tag) { tag = tag };
-        o.transform.position = position;
-        o.AddComponent<Collider>().isTrigger = trigger;
-        if (body) o.AddComponent<Rigidbody>().useGravity = false;
-        return o;
-    }
-
+    /// <summary>Sets a field as a scene would, private [SerializeField] ones too.</summary>
     public static void Set(object target, string field, object value) =>
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
 
+    /// <summary>Gives every GameObject field of the target a new object, active or not.</summary>
+    public static void SetObjects(object target, bool active = true)
+    {
+        foreach (var f in target.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+            f.SetValue(target, active ? new GameObject(f.Name) : SceneBase.Hidden(f.Name));
+    }
+
     public static void Run(float seconds, float frame = 0.1f)
     {
-        for (float t = 0; t < seconds - 1e-4f; t += frame) Engine.Frame(frame);
+        for (int i = 0; i < (int)System.Math.Round(seconds / frame); i++) Engine.Frame(frame);
     }
 
-    public static TestStatic TotalData()
-    {
-        var data = Make<TestStatic>("TotalData");
-        data.itemn = new int[3];
-        return data;
-    }
-
-    /// <summary>The PlaySE object; each clip is named after the method that plays it.</summary>
-    public static AudioSource PlaySE()
-    {
-        var se = Make<Play_SE>("PlaySE");
-        foreach (var f in typeof(Play_SE).GetFields())
-            f.SetValue(se, new AudioClip { name = f.Name });
-        return se.gameObject.AddComponent<AudioSource>();
-    }
-
-    public static string[] Played(AudioSource source) => source.played.ConvertAll(c => c.name).ToArray();
-
-    public static Image Image(bool active = true) => Object("image", active).AddComponent<Image>();
+    public static string[] Played(AudioSource source) => source.played.Select(c => c.name).ToArray();
 }
