@@ -24,7 +24,7 @@ namespace UnityEngine
         /// <summary>Keys that go down in the next frame, and where the joystick's axes stand.</summary>
         public static readonly HashSet<KeyCode> KeysDown = new HashSet<KeyCode>();
         public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
-        public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+        static readonly Vector3 gravity = new Vector3(0, -9.81f, 0);
 
         internal static IEnumerable<GameObject> Live() => world.Where(o => o.active && !o.destroyed);
 
