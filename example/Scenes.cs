@@ -169,6 +169,7 @@ public class Stage1Scene : SceneBase
             item.ItemN = i;
             Items[i] = Make<ItemPrent>("Item" + i);
             Items[i].ItemChild = item.gameObject;
+            item.transform.parent = Items[i].transform;
             Items[i].Player = Player;
             Items[i].Goal = Goal.gameObject;
         }

@@ -62,6 +62,11 @@ public class StageTests
         Assert.True(icon.ClearItem.activeSelf);
         Assert.Equal(new[] { false, true }, results.Select(r => r.Clear.activeSelf));
         Assert.Equal(new[] { true, false }, results.Select(r => r.NotClear.activeSelf));
+
+        stage.Player.transform.position = stage.Items[1].ItemChild.transform.position;
+        World.Run(0.3f);
+        Assert.DoesNotContain("GetItemSE", World.Played(stage.Sound));
+        Assert.Equal(0, World.Data.itemn[1]);
     }
 
     [Theory]

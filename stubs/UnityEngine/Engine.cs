@@ -26,7 +26,7 @@ namespace UnityEngine
         public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
         static readonly Vector3 gravity = new Vector3(0, -9.81f, 0);
 
-        internal static IEnumerable<GameObject> Live() => world.Where(o => o.active && !o.destroyed);
+        internal static IEnumerable<GameObject> Live() => world.Where(o => o.live);
 
         /// <summary>Empties the world, the saves, the time and the scenes.</summary>
         public static void Reset()
@@ -122,7 +122,7 @@ namespace UnityEngine
 
         static void Send(Component c, string method, object argument = null, bool skipInactive = true)
         {
-            if (!(c is MonoBehaviour) || (skipInactive && (!c.gameObject.active || c.gameObject.destroyed))) return;
+            if (!(c is MonoBehaviour) || (skipInactive && !c.gameObject.live)) return;
             var m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             try { m?.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { argument }); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }

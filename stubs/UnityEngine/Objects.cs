@@ -46,6 +46,8 @@ namespace UnityEngine
 
         public GameObject gameObject => this;
         public bool activeSelf => active;
+        /// <summary>In play: it and every parent above it are active and not destroyed.</summary>
+        internal bool live => active && !destroyed && (transform.parent == null || transform.parent.gameObject.live);
         public void SetActive(bool value) { active = value; }
         public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
         public bool CompareTag(string tag) => this.tag == tag;
@@ -85,6 +87,8 @@ namespace UnityEngine
 
     public class Transform : Component
     {
+        /// <summary>Set by the scene builder; positions stay in world space.</summary>
+        public Transform parent;
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
