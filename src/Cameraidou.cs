@@ -33,13 +33,15 @@ public class Cameraidou : MonoBehaviour {
 
     void rotate()
     {
+        // The last frame turns only the share of rotateTime that is left, so each turn is 90 degrees.
+        float step = Mathf.Min(Time.deltaTime, rotateTime - timer);
         timer += Time.deltaTime;
-        if (timer <= rotateTime)
+        if (step > 0)
         {
             Vector3 angle = Rotate.transform.rotation.eulerAngles;
             // Spreads 90 degrees across rotateTime. With rotateTime 0.5 and deltaTime 0.02, that
             // is 3.6 degrees per frame.
-            angle += Vector3.up * rightorleft * 90 * Time.deltaTime / rotateTime;
+            angle += Vector3.up * rightorleft * 90 * step / rotateTime;
 
             if (angle.y >= 360)
             {

@@ -8,11 +8,10 @@ public class FallFloor : MonoBehaviour {
 	private Vector3 pos;
 
 	/// <summary>
-	/// Each contact from the square schedules another Fall call, so repeated touches stack Invoke
-	/// calls.
+	/// A contact from the square schedules Fall, unless a fall or its reset is already pending.
 	/// </summary>
 	void OnCollisionEnter(Collision collision){
-		if (collision.gameObject.CompareTag ("square")) {
+		if (collision.gameObject.CompareTag ("square") && !IsInvoking ()) {
 			Invoke ("Fall", delay);
 		}
 	}

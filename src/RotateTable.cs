@@ -28,9 +28,10 @@ public class RotateTable : MonoBehaviour {
 		}
 		if (RotateChecker == 0) {
 			gameObject.transform.Rotate (0f, 0.1f*speed, 0);   //ここ調整すればスピードの調整
-			// localEulerAngles.y wraps to 0..360. If angleset + angelu reaches 360 or more, this
-			// test never passes and the turn never stops.
-			if (gameObject.transform.localEulerAngles.y >= angleset + angelu+0.1f) {
+			// angle.y counts the turn itself: localEulerAngles.y wraps to 0..360, so it could pass
+			// neither test once the turn crosses 0 or 360.
+			angle.y += 0.1f*speed;
+			if (angle.y >= angleset + angelu+0.1f) {
 				RotateChecker = 1;
 				time = 0;
 			}
@@ -44,9 +45,8 @@ public class RotateTable : MonoBehaviour {
 
 		if (RotateChecker == 2) {
 			gameObject.transform.Rotate (0f, -0.1f*speed, 0);   //ここ調整すればスピードの調整
-			// With angelu near 0, a step past it wraps y to about 359, so this return test can
-			// miss.
-			if (gameObject.transform.localEulerAngles.y  <= angelu+0.1f) {
+			angle.y -= 0.1f*speed;
+			if (angle.y  <= angelu+0.1f) {
 				RotateChecker = 3;
 				time = 0;
 			}

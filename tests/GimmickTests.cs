@@ -33,6 +33,9 @@ public class GimmickTests
         rig.OnStartButtonClickedRight();
         World.Run(0.5f, 0.125f);
         Assert.Equal(0, Math.IEEERemainder(Angle(), 360), 2);
+        rig.OnButtonClickedLeft();
+        World.Run(0.6f, 0.02f);
+        Assert.Equal(90, Angle(), 2);
 
         var offset = camera.transform.position - player.transform.position;
         Assert.True(player.transform.position.x > 3);
@@ -71,6 +74,9 @@ public class GimmickTests
         var table = Make<RotateTable>("RotateTable");
         table.transform.eulerAngles = new Vector3(0, 10, 0);
         (table.angleset, table.speed, table.StopTime, table.pous_button) = (3, 10, 0.5f, pause);
+        var tablePastTurn = Make<RotateTable>("RotateTable");
+        tablePastTurn.transform.eulerAngles = new Vector3(0, 358, 0);
+        (tablePastTurn.angleset, tablePastTurn.speed, tablePastTurn.StopTime, tablePastTurn.pous_button) = (3, 10, 0.5f, pause);
         var tableZ = Make<RotateTabeleZ>("RotateTabeleZ");
         tableZ.transform.eulerAngles = new Vector3(0, 0, 10);
         (tableZ.time_time, tableZ.speed, tableZ.StopTime, tableZ.pous_button) = (1, 10, 0.5f, pause);
@@ -81,10 +87,11 @@ public class GimmickTests
         (spinner.speed, spinner.pous_button) = (5, pause);
         var reads = new Func<float>[] { () => floor.transform.position.x, () => lift.transform.position.y,
             () => table.transform.localEulerAngles.y, () => tableZ.transform.eulerAngles.z,
-            () => tableX.transform.eulerAngles.x, () => spinner.transform.eulerAngles.y };
+            () => tableX.transform.eulerAngles.x, () => spinner.transform.eulerAngles.y,
+            () => MathF.IEEERemainder(tablePastTurn.transform.localEulerAngles.y, 360) };
 
         var courses = Courses(reads, 40);
-        Assert.All(courses.Take(5), course => Assert.StartsWith("+0-0+", course));
+        Assert.All(courses.Take(5).Concat(courses.Skip(6)), course => Assert.StartsWith("+0-0+", course));
         Assert.Equal("+", courses[5]);
 
         pause.GetComponent<Pouse>().time_stop_chack = true;
@@ -113,6 +120,10 @@ public class GimmickTests
         World.Run(0.5f);
         Assert.False(floor.GetComponent<Rigidbody>().isKinematic);
         Assert.True(floor.transform.position.y < -0.9f);
+        square.transform.position = new Vector3(-20, 0, 0);
+        World.Run(0.6f);
+        square.transform.position = floor.transform.position;
+        World.Run(0.1f);
         square.transform.position = new Vector3(-20, 0, 0);
         World.Run(1);
         Assert.Equal(new Vector3(0, -0.9f, 0), floor.transform.position);

@@ -83,6 +83,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public void Invoke(string methodName, float time) { Engine.invokes.Add((this, methodName, Engine.time + time)); }
+        public bool IsInvoking() => Engine.invokes.Exists(i => i.target == this);
     }
 
     public class Transform : Component

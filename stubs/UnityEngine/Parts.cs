@@ -53,6 +53,11 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip) { played.Add(clip); }
     }
 
+    public static class Mathf
+    {
+        public static float Min(float a, float b) => Math.Min(a, b);
+    }
+
     public static class Time
     {
         public static float deltaTime;
