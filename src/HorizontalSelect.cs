@@ -78,9 +78,9 @@ public class HorizontalSelect : MonoBehaviour
         {
             if (sel == x)
             {
-                // Only panels 0 to 7 are shifted, by -2000 * x. For example, sel = 3 moves each of
-                // them 6000 units left, which centres panel 3. This needs at least eight panels.
-                for(int z = 0; z <= 7; z++)
+                // Panels 0 to CanvasNumber, the ones every slide moves, are shifted by -2000 * x.
+                // For example, sel = 3 moves each of them 6000 units left, which centres panel 3.
+                for(int z = 0; z <= CanvasNumber; z++)
                 {
                     Canvas1[z].transform.position += new Vector3(-2000f * x,0,0);//開始時に前回どのセレクトを選んでいたのか出す
                     // If sel matches no index, SelectN keeps the 0 set above and nothing is
@@ -943,7 +943,7 @@ public class HorizontalSelect : MonoBehaviour
                 SelectN = 6;
                 Push = true;
             }
-            else if (Canvas1[7].transform.position.x < 2000)
+            else if (Canvas1[7].transform.position.x > 0 && Canvas1[7].transform.position.x < 2000)
             {
                 MoveLeft = 1;
                 SelectN = 6;

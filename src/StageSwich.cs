@@ -44,11 +44,11 @@ public class StageSwich : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Counts saved items over worlds 0 to 8, stages 0 to 3 and items 0 to 2, so at most 9 × 4
-        // × 3 = 108. Stage 4 is saved by TestStatic but not counted here.
+        // Counts saved items over worlds 0 to 8, stages 0 to 4 and items 0 to 2, so at most 9 × 5
+        // × 3 = 135.
         for (int SelectNumber = 0; SelectNumber <= 8; SelectNumber++)
         {
-            for (int StageNumber = 0; StageNumber <= 3; StageNumber++)
+            for (int StageNumber = 0; StageNumber <= 4; StageNumber++)
             {
                 for (int ItemNumber = 0; ItemNumber <= 2; ItemNumber++)
                 {

@@ -41,6 +41,7 @@ public class SelectTests
         World.Data.stageselect = 5;
         World.Run(0.1f);
         Assert.Equal(0, Panels(scene)[5]);
+        Assert.Equal(6000, Panels(scene)[8]);
         Assert.Equal(5, scene.Select.SelectN);
 
         scene.Select.Select2();
@@ -92,6 +93,7 @@ public class SelectTests
     {
         World.New();
         var swich = Canvases(60);
+        Assert.Equal(60, swich.TotalLoad);
         swich.SelectStage9();
         swich.ClickRight();
         Assert.Equal(0, swich.Stageselect);
