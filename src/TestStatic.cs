@@ -43,16 +43,15 @@ public class TestStatic : MonoBehaviour
 
     public void save(int stageSelect, int stage, int item, int value)
     {
-        // The leading string makes the whole expression string concatenation; for example 2, 1, 0
-        // gives key "2_1_0".
-        string key = string.Empty + stageSelect + '_' + stage + '_' + item;
+        // For example 2, 1, 0 gives key "2_1_0".
+        string key = stageSelect + "_" + stage + "_" + item;
 
         PlayerPrefs.SetInt(key, value);
     }
 
     public int Load(int stageSelect, int stage, int item)
     {
-        string key = string.Empty + stageSelect + '_' + stage + '_' + item;
+        string key = stageSelect + "_" + stage + "_" + item;
 
         // Keys that were never saved read as 0, meaning not collected.
         return PlayerPrefs.GetInt(key, 0);
