@@ -14,14 +14,8 @@ public class PlayerContoroll1 : MonoBehaviour {
 
 	public int PlayerDead;
 	
-	int dn;
-	
 	GameObject[] bullet;
 
-	void Start () {
-		dn = 0;
-	}
-	
 	void Update () {
 		// Refreshed every frame so Damage can remove every bullet that exists at the moment of
 		// death.
@@ -29,9 +23,7 @@ public class PlayerContoroll1 : MonoBehaviour {
 
 		// PlayerDead is 1 only from the moment Damage runs until this object's next Update, so
 		// readers must poll within that window.
-		if (dn == 0) {
-			PlayerDead = 0;
-		}
+		PlayerDead = 0;
 	}
 
 
@@ -97,12 +89,7 @@ public class PlayerContoroll1 : MonoBehaviour {
 			Destroy(bullet[j]);
 		}
 
-		dn = 1;
-
-		if (dn == 1) {
-			PlayerDead = 1;
-			dn = 0;
-		}
+		PlayerDead = 1;
 	}
 	
 	/// <summary>
