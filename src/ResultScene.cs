@@ -3,8 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class ResultScene : MonoBehaviour {
 
-	private string sn;
-
 	private string Retry;
 	private string NextStage;
 
@@ -17,11 +15,9 @@ public class ResultScene : MonoBehaviour {
 		// Reads the static set in goal.Awake, so the stage scene must have run before this scene
 		// starts. With SceneNumber 3, Retry becomes "Stage3" and NextStage "Stage4".
 		int sceneNumber = goal.SceneNumber;
-		sn = stage + sceneNumber;
-		Retry = sn;
+		Retry = stage + sceneNumber;
 		sceneNumber++;
-		sn = stage + sceneNumber;
-		NextStage = sn;
+		NextStage = stage + sceneNumber;
 		Push = false;
 	}
 	
