@@ -63,8 +63,8 @@ public class HorizontalSelect : MonoBehaviour
             {
                 for(int z = 0; z <= 2; z++)
                 {
-                    int Fanc = GameObject.Find("TotalData").GetComponent<TestStatic>().Load(a,k,z);
-                    if(Fanc == 1)
+                    int ClearJudge = GameObject.Find("TotalData").GetComponent<TestStatic>().Load(a,k,z);
+                    if(ClearJudge == 1)
                     {
                         ItemN++;
                     }

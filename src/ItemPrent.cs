@@ -25,9 +25,9 @@ public class ItemPrent : MonoBehaviour
 
         Itemn = ItemChild.GetComponent<Item>().ItemN;
         // Load returns 1 when this item was saved for the current world and stage, otherwise 0.
-        int aaa = GameObject.Find("TotalData").GetComponent<TestStatic>().Load(selcetStageN, stageN, Itemn);
+        int ClearJudge = GameObject.Find("TotalData").GetComponent<TestStatic>().Load(selcetStageN, stageN, Itemn);
 
-        if (aaa == 1)
+        if (ClearJudge == 1)
         {
             // An item already saved is hidden for the whole stage and marked 2 so pause icons show
             // it as collected.
