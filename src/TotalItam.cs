@@ -7,8 +7,8 @@ using UnityEngine.UI;
 /// </summary>
 public class TotalItam : MonoBehaviour {
 
-	private int ItemN1;
-	private int ItemN2;
+	private int LoadN;
+	private int TotalLoad;
 
 	public Text ItemTotal;
 
@@ -48,9 +48,9 @@ public class TotalItam : MonoBehaviour {
 		for (int st = 0; st <= 8; st++) {
 			for (int cl = 0; cl <= 4; cl++) {
 				for (int rp = 0; rp <= 2; rp++) {
-					ItemN1=GameObject.Find ("TotalData").GetComponent<TestStatic>().Load(st,cl,rp);
-					if (ItemN1 == 1) {
-						ItemN2++;
+					LoadN=GameObject.Find ("TotalData").GetComponent<TestStatic>().Load(st,cl,rp);
+					if (LoadN == 1) {
+						TotalLoad++;
 					}
 				}
 			}
@@ -58,31 +58,31 @@ public class TotalItam : MonoBehaviour {
 		
 		// Each page is checked on its own against the total, so a smaller threshold later in the
 		// list would open a page out of order.
-		if (ItemN2>=GoStageSelect2) {
+		if (TotalLoad>=GoStageSelect2) {
 			NotOpenScene2.SetActive(false);
 			OpenScene2.SetActive(true);
 		}		
-		if (ItemN2>=GoStageSelect3) {
+		if (TotalLoad>=GoStageSelect3) {
 			NotOpenScene3.SetActive(false);
 			OpenScene3.SetActive(true);
 		}
-		if (ItemN2>=GoStageSelect4) {
+		if (TotalLoad>=GoStageSelect4) {
 						NotOpenScene4.SetActive(false);
 						OpenScene4.SetActive(true);
 				}	
-				if (ItemN2>=GoStageSelect5) {
+				if (TotalLoad>=GoStageSelect5) {
 						NotOpenScene5.SetActive(false);
 						OpenScene5.SetActive(true);
 				}
-				if (ItemN2>=GoStageSelect6) {
+				if (TotalLoad>=GoStageSelect6) {
 						NotOpenScene6.SetActive(false);
 						OpenScene6.SetActive(true);
 				}	
-				if (ItemN2>=GoStageSelect7) {
+				if (TotalLoad>=GoStageSelect7) {
 						NotOpenScene7.SetActive(false);
 						OpenScene7.SetActive(true);
 				}				
-				if (ItemN2>=GoStageSelect8) {
+				if (TotalLoad>=GoStageSelect8) {
 						NotOpenScene8.SetActive(false);
 						OpenScene8.SetActive(true);
 				}
@@ -92,33 +92,33 @@ public class TotalItam : MonoBehaviour {
 	void Update () {
 		// Each later test overwrites the text, so the highest threshold reached decides the goal;
 		// with 7 items and thresholds 5 and 10, it reads "NEXT 7/10".
-		if (ItemN2<=GoStageSelect2) {
-			ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect2;
+		if (TotalLoad<=GoStageSelect2) {
+			ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect2;
 				}
-				if (ItemN2>=GoStageSelect2) {
-			ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect3;
+				if (TotalLoad>=GoStageSelect2) {
+			ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect3;
 				}
-				if (ItemN2>=GoStageSelect3) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect4;
+				if (TotalLoad>=GoStageSelect3) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect4;
 				}
-				if (ItemN2>=GoStageSelect4) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect5;
+				if (TotalLoad>=GoStageSelect4) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect5;
 				}	
-				if (ItemN2>=GoStageSelect5) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect6;
+				if (TotalLoad>=GoStageSelect5) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect6;
 				}
-				if (ItemN2>=GoStageSelect6) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect7;
+				if (TotalLoad>=GoStageSelect6) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect7;
 				}
-				if (ItemN2>=GoStageSelect7) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/"+GoStageSelect8;
+				if (TotalLoad>=GoStageSelect7) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/"+GoStageSelect8;
 				}
-				if (ItemN2>=GoStageSelect8) {
-						ItemTotal.GetComponent<Text>().text = "NEXT "+ItemN2+"/120";
+				if (TotalLoad>=GoStageSelect8) {
+						ItemTotal.GetComponent<Text>().text = "NEXT "+TotalLoad+"/120";
 				}
 				// From 120 items on, the progress object is hidden and the completion object is
 				// shown.
-				if(ItemN2>=120){
+				if(TotalLoad>=120){
 		text.SetActive (false);
 		text1.SetActive (true);
 				}	
