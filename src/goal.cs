@@ -15,8 +15,8 @@ public class goal : MonoBehaviour {
 	public int StageNumber;
 	public int GOALNUMBER;
 
-	private float time;
-	private float _time;
+	private float alpha;
+	private float goalTime;
 
 	private int NextStageNumber;
 
@@ -27,8 +27,8 @@ public class goal : MonoBehaviour {
 	void Awake(){
 
 		SceneNumber = StageNumber;
-		time = 0f;
-		_time = 0f;
+		alpha = 0f;
+		goalTime = 0f;
 	}
 
 	void Start () {
@@ -42,17 +42,17 @@ public class goal : MonoBehaviour {
 
 		// The fade delay counts only after the goal has been reached.
 		if (GOALNUMBER == 1) {
-			_time += Time.deltaTime;
+			goalTime += Time.deltaTime;
 		}
 
-		if (_time >= FadeStartTime) {
+		if (goalTime >= FadeStartTime) {
 			BlackOut.gameObject.SetActive(true);
 			// Alpha climbs by FadeTime per second. With FadeTime 0.5 it reaches full after 2 s,
 			// then grows past 1.
-			time += Time.deltaTime * FadeTime;
-			Color outlineColor = BlackOut.color;
-			outlineColor.a = time;
-			BlackOut.color = outlineColor;
+			alpha += Time.deltaTime * FadeTime;
+			Color blackOutColor = BlackOut.color;
+			blackOutColor.a = alpha;
+			BlackOut.color = blackOutColor;
 
 
 			HomeButton.SetActive(true);
@@ -63,10 +63,10 @@ public class goal : MonoBehaviour {
 			}
 
 			// Color channels run 0..1, so 255 is clamped to white and only alpha changes.
-			HomeButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,time);
-			RetryButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,time);
+			HomeButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,alpha);
+			RetryButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,alpha);
 			// This fades the next button even when it stays inactive.
-			NextButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,time);
+			NextButton.GetComponent<Image>().color= new Color(255.0f,255.0f,255.0f,alpha);
 
 		}
 	}
