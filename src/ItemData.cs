@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty component with no members in the shown code.
+/// Empty component with no members.
 /// </summary>
 public class ItemData : MonoBehaviour
 {
